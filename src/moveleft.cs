@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class moveleft : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
+	
+	/// <summary>
+	/// Static, so every moveleft instance shares one held-down flag.
+	/// </summary>
+	public static bool pressing;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	public void OnPointerDown(PointerEventData eventData){
+		pressing = true;
+	}
+	
+	public void OnPointerUp(PointerEventData eventData){
+		pressing = false;
+	}
+	
+}
