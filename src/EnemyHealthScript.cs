@@ -15,6 +15,9 @@ public class EnemyHealthScript :MonoBehaviour
 	
    void OnCollisionEnter(Collision other)
 		{	
+		if (other.gameObject.tag == "Enemy") {
+			CheckPlayer ();
+		}
 	}
 
 	void CheckPlayer()

@@ -20,6 +20,7 @@ public class EnemyHeathManager : MonoBehaviour {
 
 
 		if (other.gameObject.tag == "Enemy") {
+			PlayerEnd ();
 		}
 	}
 

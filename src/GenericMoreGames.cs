@@ -9,7 +9,7 @@ public class GenericMoreGames : MonoBehaviour {
 	public int myNumber;
 	private WWW www;
 
-	private string mainServerUrl = "https://config.example/App1.plist";
+	public string mainServerUrl = "https://config.example/App1.plist";
 	private Dictionary<string, string> ratingDictionary = new Dictionary<string, string>();
 
 	void Awake()

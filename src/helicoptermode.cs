@@ -57,7 +57,7 @@ public class helicoptermode : MonoBehaviour {
 			rb.useGravity = true;
 			rb.isKinematic = false;
 			// Turns collisions back on, since inactiverigidbody disables them while
-			// FlightMode.istrue.
+			// Controller.isfly.
 			rb.detectCollisions = true;
 			controller.enabled = true;
 			comteroler.enabled = true;

@@ -10,7 +10,7 @@ public class inactiverigidbody : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Only ever disables collisions; the Heli2 switch in helicoptermode re-enables them.
-		if (FlightMode.istrue) {
+		if (Controller.isfly) {
 			
 			rb.detectCollisions=false;
 		}

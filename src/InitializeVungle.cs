@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InitializeVungle : MonoBehaviour {
+	// Which ad ShowVungle asked for.
+	public static bool simpleAd, rewardedAd;
+}
