@@ -1,4 +1,3 @@
-using System;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -23,10 +22,12 @@ public abstract class Scene {
 			Engine.Step (0.25f);
 	}
 
-	// Frames until a fetch has come back, for five seconds at most.
-	protected static void RunUntil (Func<bool> done) {
-		for (int i = 0; i < 500 && !done (); i++) {
+	// Frames until every coroutine has ended (fetches have come back), for five seconds at most.
+	protected static void Settle () {
+		for (int i = 0; i < 500; i++) {
 			Engine.Step (0.01f);
+			if (Engine.idle)
+				return;
 			Thread.Sleep (10);
 		}
 	}
