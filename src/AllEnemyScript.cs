@@ -8,7 +8,7 @@ public class AllEnemyScript : MonoBehaviour {
 	void Start () { 		Positions = new Transform[Players.Length];
 		for(int i = 0; i< Players.Length; i++)
 		{
-			Positions[i] = Players[i].transform;
+			Positions[i] = new GameObject (Players[i].name + "Start").transform;
 			Positions[i].position = Players[i].transform.position;
 			Positions[i].rotation = Players[i].transform.rotation;
 		}

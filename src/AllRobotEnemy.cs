@@ -1,10 +1,12 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class AllRobotEnemy : MonoBehaviour 
 {
 	public GameObject[] Robots;
 	public GamePlay gameplay;
 	public int tempNo;
+	Queue<int> respawns = new Queue<int> ();
 	// Use this for initialization
 	void Start () 
 	{
@@ -19,18 +21,18 @@ public class AllRobotEnemy : MonoBehaviour
   public void DeActiveEnemy(int number)
   {
 	tempNo = number;
+	respawns.Enqueue (number);
 	gameplay.coins += 20;
    	Debug.Log ("Enemy is being Deactivated");
 		Debug.Log ("Coins are " + gameplay.coins);
 	Robots [number].SetActive (false);
-	// Respawns after 10 seconds. tempNo keeps only the latest index, so ActiveEnemy revives the
-	// enemy deactivated last.
+	// Respawns after 10 seconds; ActiveEnemy revives the robots in the order they were deactivated.
 	Invoke("ActiveEnemy",10);
  
   }
      void ActiveEnemy()
 	 {
-   	Robots[tempNo].SetActive(true);
+   	Robots[respawns.Dequeue ()].SetActive(true);
      }
  
 }

@@ -155,6 +155,8 @@ public class GenericMoreGames : MonoBehaviour {
 		WWW www = new WWW (url);
 
 		yield return www;
+		if (!string.IsNullOrEmpty (www.error))
+			yield break;
 		www.LoadImageIntoTexture (texture);
 
 		// The rect covers the whole texture, and the pivot is at its centre.

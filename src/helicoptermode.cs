@@ -54,6 +54,7 @@ public class helicoptermode : MonoBehaviour {
 		}
 		if (a == "Heli2") {
 			Controller.isfly = false;
+			heliwings=false;
 			rb.useGravity = true;
 			rb.isKinematic = false;
 			// Turns collisions back on, since inactiverigidbody disables them while

@@ -125,6 +125,18 @@ public class FlightLevelTests : Scene {
 		Assert.False (robot.gameObject.activeSelf);
 		Engine.Step (0.25f);
 		Assert.True (robot.gameObject.activeSelf);
+
+		// Two robots defeated within ten seconds each come back ten seconds after their own defeat.
+		GameObject other = new GameObject ("Robot2");
+		robot.allrobote.Robots = new GameObject[] { robot.gameObject, other };
+		robot.allrobote.DeActiveEnemy (0);
+		Run (5);
+		robot.allrobote.DeActiveEnemy (1);
+		Run (5);
+		Assert.True (robot.gameObject.activeSelf);
+		Assert.False (other.activeSelf);
+		Run (5);
+		Assert.True (other.activeSelf);
 	}
 
 	[Fact]
@@ -159,6 +171,11 @@ public class FlightLevelTests : Scene {
 		Assert.Equal ("Smoke(Clone)", health.particles.name);
 		Assert.Equal (20, game.coins);
 		Assert.True (enemy.activeSelf);
+		Assert.Equal (7, enemy.transform.position.z);
+
+		// An enemy that has moved is put back at its start.
+		enemy.transform.position = new Vector3 (3, 0, 20);
+		enemy.SendMessage ("OnCollisionEnter", new Collision (Hit ("Enemy")));
 		Assert.Equal (7, enemy.transform.position.z);
 	}
 

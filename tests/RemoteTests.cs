@@ -39,8 +39,8 @@ public class RemoteTests : Scene {
 			Assert.Equal ("https://games.test/" + i, PlayerPrefs.GetString ("Game" + i + "Url"));
 			Assert.Equal (image, PlayerPrefs.GetString ("Image" + i + "Url"));
 		}
-		// The first enable had no saved image URL: that download failed and left the placeholder.
-		Assert.Equal (1, render.overrideSprite.texture.width);
+		// The first enable had no saved image URL: that download failed and set no sprite.
+		Assert.Null (render.overrideSprite);
 
 		tile.gameObject.SetActive (false);
 		tile.gameObject.SetActive (true);
