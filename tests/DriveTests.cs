@@ -3,7 +3,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 7, 8, 9, 10, 11, 14, 19, 20 and 21: timers, distances, unlocks, controls, camera and effects.
+// Timers, distances, unlocks, controls, camera and effects.
 public class DriveTests : Scene {
 
 	static Text Label () {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 13, 15, 16, 17 and 18: the flight level.
+// The flight level.
 public class FlightLevelTests : Scene {
 
 	static GameObject Hit (string tag) {

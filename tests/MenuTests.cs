@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1, 2, 6, 12 and 22: buttons clicked through their 2D colliders, the premium pack and ads.
+// Buttons clicked through their 2D colliders, the premium pack and ads.
 public class MenuTests : Scene {
 
 	// A camera at the origin and a button there, so the screen's centre is over the button.

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 3, 4 and 5: remote settings fetched from plists on this machine through file URLs.
+// Remote settings fetched from plists on this machine through file URLs.
 public class RemoteTests : Scene {
 
 	// A 3 by 2 pixel PNG.
