@@ -55,12 +55,12 @@ public class GenericMoreGames : MonoBehaviour {
 			ratingDictionary = manipulateXMLString (www.text);
 			// Every key must be in the list, or the lookup throws and the later keys are not
 			// saved.
-			PlayerPrefs.SetString ("Game1Url", ratingDictionary ["Game1Url"].ToString ());
-			PlayerPrefs.SetString ("Game2Url", ratingDictionary ["Game2Url"].ToString ());
-			PlayerPrefs.SetString ("Game3Url", ratingDictionary ["Game3Url"].ToString ());
-			PlayerPrefs.SetString ("Image1Url", ratingDictionary ["Image1Url"].ToString ());
-			PlayerPrefs.SetString ("Image2Url", ratingDictionary ["Image2Url"].ToString ());
-			PlayerPrefs.SetString ("Image3Url", ratingDictionary ["Image3Url"].ToString ());
+			PlayerPrefs.SetString ("Game1Url", ratingDictionary ["Game1Url"]);
+			PlayerPrefs.SetString ("Game2Url", ratingDictionary ["Game2Url"]);
+			PlayerPrefs.SetString ("Game3Url", ratingDictionary ["Game3Url"]);
+			PlayerPrefs.SetString ("Image1Url", ratingDictionary ["Image1Url"]);
+			PlayerPrefs.SetString ("Image2Url", ratingDictionary ["Image2Url"]);
+			PlayerPrefs.SetString ("Image3Url", ratingDictionary ["Image3Url"]);
 		}
 	}
 

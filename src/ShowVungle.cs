@@ -20,7 +20,7 @@ public class ShowVungle : MonoBehaviour
 	public void ShowAd()
 	{
         InitializeVungle.simpleAd = true;
-        Vungle.playAd(false, String.Empty, 6); ;
+        Vungle.playAd(false, String.Empty, 6);
 		TurnOffText();
 	}
 

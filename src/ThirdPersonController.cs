@@ -31,8 +31,7 @@ public class ThirdPersonController : MonoBehaviour
 	void GetJoyStick()
 	{
 		if (JoyStick == null) {
-			GameObject CNJoystickMovement = GameObject.Find ("CNJoystickMovement");
-			JoyStick = CNJoystickMovement.GetComponent<CNJoystick> () as CNJoystick;
+			JoyStick = GameObject.Find ("CNJoystickMovement").GetComponent<CNJoystick> ();
 		}
 	}
 
@@ -40,8 +39,7 @@ public class ThirdPersonController : MonoBehaviour
 	{
 		if ( TouchPad  == null) 
 		{
-			GameObject TPad = GameObject.Find ("Touchpad");
-			TouchPad = TPad.GetComponent<CNTouchpad> () as CNTouchpad;
+			TouchPad = GameObject.Find ("Touchpad").GetComponent<CNTouchpad> ();
 		}
 	}
 

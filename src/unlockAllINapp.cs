@@ -10,10 +10,8 @@ public class unlockAllINapp : MonoBehaviour {
 			PlayerPrefs.SetInt("PurchaseCar" ,0);
 			
 		}
-		int a;
-		a = PlayerPrefs.GetInt ("PurchaseCar");
 		// Any nonzero value hides it; the purchase needs an object named OpenIAB.
-		if (a == 0) {
+		if (PlayerPrefs.GetInt ("PurchaseCar") == 0) {
 			Purchase.SetActive (true);
 		} else {
 			Purchase.SetActive (false);
