@@ -10,7 +10,7 @@ public class GenericMoreGames : MonoBehaviour {
 	private WWW www;
 
 	public string mainServerUrl = "https://config.example/App1.plist";
-	private Dictionary<string, string> ratingDictionary = new Dictionary<string, string>();
+	private Dictionary<string, string> gamesDictionary = new Dictionary<string, string>();
 
 	void Awake()
 	{
@@ -52,15 +52,15 @@ public class GenericMoreGames : MonoBehaviour {
 		yield return www;
 		if (string.IsNullOrEmpty (www.error)) {
 
-			ratingDictionary = manipulateXMLString (www.text);
+			gamesDictionary = manipulateXMLString (www.text);
 			// Every key must be in the list, or the lookup throws and the later keys are not
 			// saved.
-			PlayerPrefs.SetString ("Game1Url", ratingDictionary ["Game1Url"]);
-			PlayerPrefs.SetString ("Game2Url", ratingDictionary ["Game2Url"]);
-			PlayerPrefs.SetString ("Game3Url", ratingDictionary ["Game3Url"]);
-			PlayerPrefs.SetString ("Image1Url", ratingDictionary ["Image1Url"]);
-			PlayerPrefs.SetString ("Image2Url", ratingDictionary ["Image2Url"]);
-			PlayerPrefs.SetString ("Image3Url", ratingDictionary ["Image3Url"]);
+			PlayerPrefs.SetString ("Game1Url", gamesDictionary ["Game1Url"]);
+			PlayerPrefs.SetString ("Game2Url", gamesDictionary ["Game2Url"]);
+			PlayerPrefs.SetString ("Game3Url", gamesDictionary ["Game3Url"]);
+			PlayerPrefs.SetString ("Image1Url", gamesDictionary ["Image1Url"]);
+			PlayerPrefs.SetString ("Image2Url", gamesDictionary ["Image2Url"]);
+			PlayerPrefs.SetString ("Image3Url", gamesDictionary ["Image3Url"]);
 		}
 	}
 
@@ -68,7 +68,7 @@ public class GenericMoreGames : MonoBehaviour {
 	/// Pairs the nth key with the nth string or integer value by position; other value types give
 	/// no value.
 	/// </summary>
-	private Dictionary<string, string> manipulateXMLString(string xmlFile)
+	private Dictionary<string, string> manipulateXMLString(string xmlString)
 	{
 		List<string> allKeys = new List<string> ();
 		List<string> allValues = new List<string> ();
@@ -77,7 +77,7 @@ public class GenericMoreGames : MonoBehaviour {
 		string item = string.Empty;
 		string itemValue = string.Empty;
 
-		string[] splitContent = xmlFile.Split (new string[]{"<key>","<string>","<integer>"},System.StringSplitOptions.None);
+		string[] splitContent = xmlString.Split (new string[]{"<key>","<string>","<integer>"},System.StringSplitOptions.None);
 
 
 		foreach (string str in splitContent) {
@@ -91,11 +91,11 @@ public class GenericMoreGames : MonoBehaviour {
 				// The last value's piece also holds the closing dict text, so it is cut at its
 				// first closing tag.
 				if (str.Contains ("</dict>")) {
-					int dict = str.IndexOf ("</");
+					int end = str.IndexOf ("</");
 					string subItem = str;
 					// A value whose piece starts with a closing tag is not added.
-					if (dict > 0) {
-						subItem = subItem.Substring (0, dict);
+					if (end > 0) {
+						subItem = subItem.Substring (0, end);
 						subItem = subItem.Trim ();
 						allValues.Add (subItem);
 					}
@@ -106,10 +106,10 @@ public class GenericMoreGames : MonoBehaviour {
 				}
 			} else if (str.Contains ("</integer>")) {
 				if (str.Contains ("</dict>")) {
-					int dict = str.IndexOf ("</");
+					int end = str.IndexOf ("</");
 					string subItem = str;
-					if (dict > 0) {
-						subItem = subItem.Substring (0, dict);
+					if (end > 0) {
+						subItem = subItem.Substring (0, end);
 						subItem = subItem.Trim ();
 						allValues.Add (subItem);
 					}

@@ -7,14 +7,14 @@ public class Rating : MonoBehaviour {
 	public string serverUrl;
 	private Dictionary<string, string> ratingDictionary = new Dictionary<string, string>();
 	void Start () {
-		StartCoroutine (startRatting (serverUrl));
+		StartCoroutine (startRating (serverUrl));
 	}
 
 	/// <summary>
 	/// Saves the remote CanRate value; on a failed request or a missing key nothing is saved, so
 	/// any earlier value stays.
 	/// </summary>
-	IEnumerator startRatting(string url)
+	IEnumerator startRating(string url)
 	{
 		www = new WWW (url);
 		yield return www;
@@ -28,7 +28,7 @@ public class Rating : MonoBehaviour {
 	/// <summary>
 	/// The same positional key and value pairing as in GenericMoreGames.
 	/// </summary>
-	private Dictionary<string, string> manipulateXMLString(string xmlFile)
+	private Dictionary<string, string> manipulateXMLString(string xmlString)
 	{
 		List<string> allKeys = new List<string> ();
 		List<string> allValues = new List<string> ();
@@ -39,7 +39,7 @@ public class Rating : MonoBehaviour {
 
 		// Splitting on opening tags leaves each value followed by its closing tag, e.g.
 		// "YES</string>".
-		string[] splitContent = xmlFile.Split (new string[]{"<key>","<string>","<integer>"},System.StringSplitOptions.None);
+		string[] splitContent = xmlString.Split (new string[]{"<key>","<string>","<integer>"},System.StringSplitOptions.None);
 
 
 		foreach (string str in splitContent) {
@@ -51,10 +51,10 @@ public class Rating : MonoBehaviour {
 			}
 			if (str.Contains ("</string>")) {
 				if (str.Contains ("</dict>")) {
-					int dict = str.IndexOf ("</");
+					int end = str.IndexOf ("</");
 					string subItem = str;
-					if (dict > 0) {
-						subItem = subItem.Substring (0, dict);
+					if (end > 0) {
+						subItem = subItem.Substring (0, end);
 						subItem = subItem.Trim ();
 						allValues.Add (subItem);
 					}
@@ -65,10 +65,10 @@ public class Rating : MonoBehaviour {
 				}
 			} else if (str.Contains ("</integer>")) {
 				if (str.Contains ("</dict>")) {
-					int dict = str.IndexOf ("</");
+					int end = str.IndexOf ("</");
 					string subItem = str;
-					if (dict > 0) {
-						subItem = subItem.Substring (0, dict);
+					if (end > 0) {
+						subItem = subItem.Substring (0, end);
 						subItem = subItem.Trim ();
 						allValues.Add (subItem);
 					}

@@ -26,8 +26,8 @@ public class helicoptermode : MonoBehaviour {
 	void Update () {
 		
 	}
-	public void Helicopt(string a){
-		if (a == "Heli") {
+	public void Helicopt(string mode){
+		if (mode == "Heli") {
 			Controller.isfly = true;
 			heliwings=true;
 			// Kinematic with no gravity, so physics stops moving the car while CarPailet is
@@ -52,7 +52,7 @@ public class helicoptermode : MonoBehaviour {
 			carsystem [7].SetActive (true);
 			carsystem [8].SetActive (true);
 		}
-		if (a == "Heli2") {
+		if (mode == "Heli2") {
 			Controller.isfly = false;
 			heliwings=false;
 			rb.useGravity = true;
