@@ -10,8 +10,10 @@ public class unlockAllINapp : MonoBehaviour {
 			PlayerPrefs.SetInt("PurchaseCar" ,0);
 			
 		}
+		int a;
+		a = PlayerPrefs.GetInt ("PurchaseCar");
 		// Any nonzero value hides it; the purchase needs an object named OpenIAB.
-		if (PlayerPrefs.GetInt ("PurchaseCar") == 0) {
+		if (a == 0) {
 			Purchase.SetActive (true);
 		} else {
 			Purchase.SetActive (false);
